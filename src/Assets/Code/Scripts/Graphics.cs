@@ -842,6 +842,7 @@ public class PowerOnOff : MonoBehaviour
 
     public void OnClickHydro1()
     {
+        HydroElectric.t1Bool = !HydroElectric.t1Bool;
         if (HydroElectric.t1Bool)
         {
             AudioSource.PlayClipAtPoint(on_sfx[0], transform.position);
@@ -856,6 +857,7 @@ public class PowerOnOff : MonoBehaviour
     {
 
 
+        HydroElectric.t2Bool = !HydroElectric.t2Bool;
         if (HydroElectric.t2Bool)
         {
             AudioSource.PlayClipAtPoint(on_sfx[0], transform.position);
@@ -870,6 +872,7 @@ public class PowerOnOff : MonoBehaviour
     {
 
 
+        HydroElectric.t3Bool = !HydroElectric.t3Bool;
         if (HydroElectric.t3Bool)
         {
             AudioSource.PlayClipAtPoint(on_sfx[0], transform.position);
@@ -885,6 +888,7 @@ public class PowerOnOff : MonoBehaviour
     {
 
 
+        ThermoElectric.t1Bool = !ThermoElectric.t1Bool;
         if (ThermoElectric.t1Bool)
         {
             AudioSource.PlayClipAtPoint(on_sfx[0], transform.position);
@@ -899,6 +903,7 @@ public class PowerOnOff : MonoBehaviour
     {
 
 
+        ThermoElectric.t2Bool = !ThermoElectric.t2Bool;
         if (ThermoElectric.t2Bool)
         {
             AudioSource.PlayClipAtPoint(on_sfx[0], transform.position);
@@ -913,6 +918,7 @@ public class PowerOnOff : MonoBehaviour
     {
 
 
+        ThermoElectric.t3Bool = !ThermoElectric.t3Bool;
         if (ThermoElectric.t3Bool)
         {
             AudioSource.PlayClipAtPoint(on_sfx[0], transform.position);
@@ -927,6 +933,7 @@ public class PowerOnOff : MonoBehaviour
     {
 
 
+        BiomassThermoelectric.t1Bool = !BiomassThermoelectric.t1Bool;
         if (BiomassThermoelectric.t1Bool)
         {
             AudioSource.PlayClipAtPoint(on_sfx[0], transform.position);
@@ -941,6 +948,7 @@ public class PowerOnOff : MonoBehaviour
     {
 
 
+        BiomassThermoelectric.t2Bool = !BiomassThermoelectric.t2Bool;
         if (BiomassThermoelectric.t2Bool)
         {
             AudioSource.PlayClipAtPoint(on_sfx[0], transform.position);
@@ -955,6 +963,7 @@ public class PowerOnOff : MonoBehaviour
     {
 
 
+        BiomassThermoelectric.t3Bool = !BiomassThermoelectric.t3Bool;
         if (BiomassThermoelectric.t3Bool)
         {
             AudioSource.PlayClipAtPoint(on_sfx[0], transform.position);
