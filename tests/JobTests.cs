@@ -53,6 +53,17 @@ public class JobTests
         }
     }
 
+    /// <summary>
+    /// Clicks the button on screen, then sees the scene that it loads open on its intro screen.
+    /// </summary>
+    static void ClickLoads(string scene)
+    {
+        Engine.Click();
+        Program.Wait(0.04f);
+        Assert.Equal(scene, SceneManager.GetActiveScene().name);
+        Assert.IsType<BeginState>(StateManager.activeState);
+    }
+
     static T Get<T>()
     {
         return Engine.components.OfType<T>().Single();
@@ -237,10 +248,7 @@ public class JobTests
         Assert.Equal(0, Time.timeScale);
         Assert.True(Get<BackgroundMusic>().music4.isPlaying);
 
-        Engine.Click();
-        Program.Wait(0.04f);
-        Assert.Equal("scene2", SceneManager.GetActiveScene().name);
-        Assert.IsType<BeginState>(StateManager.activeState);
+        ClickLoads("scene2");
         Assert.Equal(1f, Popularity.pop);
     }
 
@@ -256,10 +264,7 @@ public class JobTests
         Assert.Equal(0, Time.timeScale);
         Assert.True(Get<BackgroundMusic>().music3.isPlaying);
 
-        Engine.Click();
-        Program.Wait(0.04f);
-        Assert.Equal("scene2", SceneManager.GetActiveScene().name);
-        Assert.IsType<BeginState>(StateManager.activeState);
+        ClickLoads("scene2");
     }
 
     [Fact]
@@ -271,10 +276,7 @@ public class JobTests
         Engine.Frame(0.02f);
         Assert.IsType<WonLevel1>(StateManager.activeState);
 
-        Engine.Click();
-        Program.Wait(0.04f);
-        Assert.Equal("scene4", SceneManager.GetActiveScene().name);
-        Assert.IsType<BeginState>(StateManager.activeState);
+        ClickLoads("scene4");
     }
 
     [Fact]
