@@ -30,7 +30,6 @@ namespace UnityEngine
         internal static KeyCode? releasedKey;
         internal static bool clicked;
         internal static List<Call> calls = new List<Call>();
-        private static HashSet<MonoBehaviour> started = new HashSet<MonoBehaviour>();
 
         internal class Call
         {
@@ -73,11 +72,8 @@ namespace UnityEngine
                 components = scenes(activeScene);
                 levelTime = 0;
                 calls.Clear();
-                started.Clear();
-            }
-            foreach (MonoBehaviour component in components)
-            {
-                if (started.Add(component))
+                // Components only come with a scene, so this is where each one starts.
+                foreach (MonoBehaviour component in components)
                 {
                     Send(component, "Start");
                 }
