@@ -137,7 +137,7 @@ public static class Program
         Schedule.calendario.TryGetValue(TimeManager.gametime, out hour);
         string status = SceneManager.GetActiveScene().name + " " + StateManager.activeState?.GetType().Name + " " + hour
             + " load " + LoadDiagramManager.loadDiagram + " production " + EnergyProductionManager.producedEnergy
-            + " (" + PlayLevel1.percentageLoadProductionint + "%) outage " + GridState.i + " popularity " + Popularity.pop
+            + " (" + PlayLevel1.percentageLoadProductionint + "%) outage " + GridState.outage + " popularity " + Popularity.pop
             + " progress " + Progress.progress + " money " + Engine.components.OfType<Money>().First().moneystring.text
             + " coal " + ThermoElectric.quota + " temperatures " + thermoPowerControlPanel.temperature1 + "/"
             + thermoPowerControlPanel.temperature2 + "/" + thermoPowerControlPanel.temperature3 + " |";

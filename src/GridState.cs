@@ -4,12 +4,12 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// i becomes 1 when production stays under 100 percent of load. It goes back to 0 on recovery or
-/// when the level is won.
+/// outage becomes 1 when production stays under 100 percent of load. It goes back to 0 on recovery
+/// or when the level is won.
 /// </summary>
 public class GridState : MonoBehaviour
 {
-    public static int i = 0;
+    public static int outage = 0;
 
     decimal timeCounter = 0;
 
@@ -21,10 +21,10 @@ public class GridState : MonoBehaviour
         {
             if(PlayLevel1.percentageLoadProductionint < 100)
             {
-                if (i == 0)
+                if (outage == 0)
                 {
                     // The shortfall is checked again 0.1 seconds later inside backup, so it only
-                    // sets i if it still holds.
+                    // sets outage if it still holds.
                     Invoke("backup", 0.1f);
                 }
             }
@@ -32,13 +32,13 @@ public class GridState : MonoBehaviour
 
         if (PlayLevel1.percentageLoadProductionint >= 100)
         {
-            i = 0;
+            outage = 0;
 
         }
 
         if(StateManager.activeState is WonLevel1)
         {
-            i = 0;
+            outage = 0;
         }
     }
 
@@ -49,7 +49,7 @@ public class GridState : MonoBehaviour
     {
         if (PlayLevel1.percentageLoadProductionint < 100)
         {
-            i = 1;
+            outage = 1;
         }
     }
 

@@ -30,7 +30,7 @@ public class JobTests
         thermoPowerControlPanel.temperature1 = thermoPowerControlPanel.temperature2 = thermoPowerControlPanel.temperature3 = 0;
         Popularity.pop = 1;
         Progress.progress = 0;
-        GridState.i = 0;
+        GridState.outage = 0;
         Time.timeScale = 1;
         Program.Load(scene);
     }
@@ -220,7 +220,7 @@ public class JobTests
         GridPower power = Get<GridPower>();
         Begin();
         Program.Wait(1.5f);
-        Assert.Equal(1, GridState.i);
+        Assert.Equal(1, GridState.outage);
         Assert.True(power.poweroff.isPlaying);
         Assert.False(music.music2.isPlaying);
         Assert.Equal(0.8, Popularity.pop, 5);
@@ -229,7 +229,7 @@ public class JobTests
 
         Switch("Hydro1", "Hydro2");
         Engine.Frame(0.02f);
-        Assert.Equal(0, GridState.i);
+        Assert.Equal(0, GridState.outage);
         Assert.True(power.poweron.isPlaying);
         // A third turbine, so that the rising load brings no new outage.
         Switch("Hydro3");

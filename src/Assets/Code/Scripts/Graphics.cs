@@ -190,7 +190,7 @@ public class Popularity : MonoBehaviour
 
        
             // k makes sure the repeating drop starts once per outage rather than every frame.
-            if (GridState.i == 1 && k == 1)
+            if (GridState.outage == 1 && k == 1)
             {
                 // Takes 0.2 off popularity every 5 s of scaled time, the first after 0.1 s.
                 InvokeRepeating("dropPopularity", 0.1f, 5.0f);
@@ -198,7 +198,7 @@ public class Popularity : MonoBehaviour
 
             }
 
-            if (GridState.i == 0)
+            if (GridState.outage == 0)
             {
                 k = 1;
                 // CancelInvoke with no name stops every pending invoke on this component.
@@ -731,9 +731,9 @@ public class BackgroundMusic : MonoBehaviour
             i = 2;
         }
 
-        // j follows GridPower.k: the play track stops when power goes off and resumes 1.5 s after
-        // it comes back.
-        if (GridPower.k == 2 && j == 1)
+        // j follows GridPower.powerState: the play track stops when power goes off and resumes 1.5 s
+        // after it comes back.
+        if (GridPower.powerState == 2 && j == 1)
         {
                
                music2.Stop();
@@ -742,7 +742,7 @@ public class BackgroundMusic : MonoBehaviour
 
         }
 
-        if(GridPower.k == 1 && j == 2)
+        if(GridPower.powerState == 1 && j == 2)
         {
             // Invoke uses scaled time, so the resume waits while time is stopped.
             Invoke("playmusic2", 1.5f);
@@ -768,13 +768,13 @@ public class GridPower : MonoBehaviour
     public AudioSource poweron;
     private int i;
     /// <summary>
-    /// k is 1 while power is on and 2 while it is off; BackgroundMusic reads it.
+    /// powerState is 1 while power is on and 2 while it is off; BackgroundMusic reads it.
     /// </summary>
-    public static int k;
+    public static int powerState;
     public static int j;
     void Start()
     {
-        k = 1;
+        powerState = 1;
 
 
     }
@@ -783,18 +783,18 @@ public class GridPower : MonoBehaviour
     void Update()
     {
         // Only a change between the two states triggers a sound, not every frame of an outage.
-        if (GridState.i == 1 && k == 1)
+        if (GridState.outage == 1 && powerState == 1)
         {
             Invoke("playpoweroff", 0.1f);
-            k = 2;
+            powerState = 2;
         }
 
-        if (GridState.i == 0 && k == 2)
+        if (GridState.outage == 0 && powerState == 2)
         {
             poweroff.Stop();
             poweron.Play();
 
-            k = 1;
+            powerState = 1;
 
         }
 
@@ -1090,9 +1090,9 @@ namespace Assets.Code.States
                 HydroElectric.quota = 35.0M;
                 ThermoElectric.quota = 35.0M;
                 BiomassThermoelectric.quota = 35.0M;
-                // Clearing GridState.i ends the outage, so Popularity cancels its drops and
+                // Clearing GridState.outage ends the outage, so Popularity cancels its drops and
                 // GridPower leaves its power-off state.
-                GridState.i = 0;
+                GridState.outage = 0;
             }
 
         }

@@ -5,19 +5,19 @@ namespace Assets.Code.Scripts
 {
     /// <summary>
     /// Turns the raw load for the current time into the demand of the active level, and records the
-    /// level number in i.
+    /// level number.
     /// </summary>
     public class LoadDiagramManager : MonoBehaviour
     {
         public static float loadDiagram;
         float rawenergyLoad;
 
-        public static int i = 1;
+        public static int level = 1;
         // Update is called once per frame
         public void Update()
         {
-            // When the time is not a table key, loadDiagram and i keep their previous values for
-            // that frame.
+            // When the time is not a table key, loadDiagram and level keep their previous values
+            // for that frame.
             if (LoadDiagram.diagramaCarga.TryGetValue(TimeManager.gametimeDecimalpairs, out rawenergyLoad))
             {
                 Scene scene = SceneManager.GetActiveScene();
@@ -28,7 +28,7 @@ namespace Assets.Code.Scripts
                     loadDiagram = (rawenergyLoad / 2) - 0.75f;
                     loadDiagram = loadDiagram * 10;
                     loadDiagram = (float)Math.Round(loadDiagram, 1);
-                    i = 1;
+                    level = 1;
                 }
 
                 Scene scene2 = SceneManager.GetActiveScene();
@@ -39,7 +39,7 @@ namespace Assets.Code.Scripts
                     loadDiagram = rawenergyLoad - 1.6f;
                     loadDiagram = loadDiagram * 10;
                     loadDiagram = (float)Math.Round(loadDiagram, 0);
-                    i = 2;
+                    level = 2;
                 }
 
                 Scene scene3 = SceneManager.GetActiveScene();
@@ -49,7 +49,7 @@ namespace Assets.Code.Scripts
                     loadDiagram = rawenergyLoad - 1.5f;
                     loadDiagram = loadDiagram * 10;
                     loadDiagram = (float)Math.Round(loadDiagram, 1);
-                    i = 3;
+                    level = 3;
                 }
                 if (SceneManager.GetActiveScene().name == "scene4")
                 {
@@ -58,7 +58,7 @@ namespace Assets.Code.Scripts
                     loadDiagram = rawenergyLoad - 0.6f;
                     loadDiagram = loadDiagram * 10;
                     loadDiagram = (float)Math.Round(loadDiagram, 1);
-                    i = 4;
+                    level = 4;
                 }
 
                 
