@@ -505,7 +505,7 @@ namespace Assets.Code.Scripts
         public void OnPointerDown()
         {   
             mouseDown = true;
-            Background1.sprite = (on);
+            Background1.sprite = on;
             // While held, clock, graphs, progress and timers all run eight times faster.
             Time.timeScale = 8f;
         }
@@ -515,7 +515,7 @@ namespace Assets.Code.Scripts
             // Releasing always goes back to normal speed.
             Time.timeScale = 1f;
             mouseDown = false;
-            Background1.sprite = (off);
+            Background1.sprite = off;
 
         }
     }
@@ -612,7 +612,7 @@ namespace Assets.Code.Scripts
 
             // One game hour passes every 10 s of level time, offset by the scene's starting hour;
             // e.g. scene1 at 35 s gives 8 + 3 = 11.
-            gametimeraw = (int)(headStart + (int)(Time.timeSinceLevelLoad/ 10f));
+            gametimeraw = headStart + (int)(Time.timeSinceLevelLoad/ 10f);
 
             // Past midnight, i counts the days already taken off; raw 30 with i = 1 shows 6.
             if (gametimeraw > 24)
@@ -634,7 +634,7 @@ namespace Assets.Code.Scripts
                 gametime1 = gametimeraw;
             }
             //CALCULATE THE DECIMAL GAMETIME
-            gametimedecimalraw = (decimal)headStart + (decimal)(Time.timeSinceLevelLoad / 10f);
+            gametimedecimalraw = headStart + (decimal)(Time.timeSinceLevelLoad / 10f);
 
             // Same day wrap as above, on the fractional hour with j as the day count; e.g. raw
             // 26.37 with j = 1 becomes 2.37 and rounds to 2.4.

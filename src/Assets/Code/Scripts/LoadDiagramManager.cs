@@ -20,8 +20,7 @@ namespace Assets.Code.Scripts
             // for that frame.
             if (LoadDiagram.diagramaCarga.TryGetValue(TimeManager.gametimeDecimalpairs, out rawenergyLoad))
             {
-                Scene scene = SceneManager.GetActiveScene();
-                if (scene.name == "scene1")
+                if (SceneManager.GetActiveScene().name == "scene1")
                 {
                     // For scene1 the load is halved, reduced by 0.75 and scaled by 10. A raw 6.5
                     // gives (3.25 - 0.75) × 10 = 25.0, and the minimum of 3.0 gives 7.5.
@@ -31,8 +30,7 @@ namespace Assets.Code.Scripts
                     level = 1;
                 }
 
-                Scene scene2 = SceneManager.GetActiveScene();
-                if (scene2.name == "scene2")
+                if (SceneManager.GetActiveScene().name == "scene2")
                 {
                     // For scene2 a raw 6.5 gives 49, and 3.0 gives 14. This level rounds to whole
                     // units, unlike the others, which round to one decimal.
@@ -42,8 +40,7 @@ namespace Assets.Code.Scripts
                     level = 2;
                 }
 
-                Scene scene3 = SceneManager.GetActiveScene();
-                if (scene3.name == "scene3")
+                if (SceneManager.GetActiveScene().name == "scene3")
                 {
                     // For scene3 a raw 6.5 gives 50.0, and 3.0 gives 15.0.
                     loadDiagram = rawenergyLoad - 1.5f;
